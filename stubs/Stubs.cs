@@ -24,7 +24,6 @@ namespace BepInEx
         protected ManualLogSource Logger { get; }
     }
 
-    [AttributeUsage(AttributeTargets.Class)]
     public class BepInPlugin : Attribute
     {
         public BepInPlugin(string guid, string name, string version)
@@ -40,7 +39,7 @@ namespace BepInEx
     {
         public enum DependencyFlags
         {
-            HardDependency = 1,
+            HardDependency,
         }
 
         public BepInDependency(string guid, DependencyFlags flags)
@@ -105,10 +104,6 @@ namespace RoR2
 
         public void MakeAvailable()
         {
-            if (_available)
-            {
-                return;
-            }
             _available = true;
             _onAvailable?.Invoke();
             _onAvailable = null;
