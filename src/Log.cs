@@ -1,9 +1,4 @@
-using System.Runtime.CompilerServices;
-using BepInEx;
 using BepInEx.Logging;
-using UnityEngine;
-
-
 
 namespace EdibleStarstorm
 {
