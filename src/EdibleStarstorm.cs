@@ -2,7 +2,6 @@ using System.Linq;
 using System.Collections.Generic;
 using BepInEx;
 using RoR2;
-using SS2;
 
 namespace EdibleStarstorm
 {
